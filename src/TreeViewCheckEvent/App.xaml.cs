@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TreeViewCheckEvent
+{
+    public partial class App : Application
+    {
+    }
+}
